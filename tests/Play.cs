@@ -1,4 +1,5 @@
 using System.IO;
+using System.Linq;
 using Xunit;
 
 // The stand-in world is static, so the tests run one at a time.
@@ -12,6 +13,21 @@ static class Play
         var screen = new StringWriter();
         Program.Run(new StringReader(string.Join("\n", commands)), screen, scene);
         return screen.ToString();
+    }
+
+    /// <summary>Clicks method the given times, waiting after each click.</summary>
+    public static string Clicks(string method, int times, double wait = 2)
+    {
+        return string.Join("\n", Enumerable.Repeat($"click {method}\nwait {wait}", times));
+    }
+
+    /// <summary>
+    /// One care action: the screen at 2 s shows its picture or line, at 4.3 s its caption or
+    /// answer, and at 6.3 s the buttons are back.
+    /// </summary>
+    public static string Action(string method)
+    {
+        return $"click {method}\nwait 2\nwait 2.3\nwait 2";
     }
 
     /// <summary>Asserts that the parts stand in the output in this order.</summary>
