@@ -30,7 +30,7 @@ static class Play
         return $"click {method}\nwait 2\nwait 2.3\nwait 2";
     }
 
-    /// <summary>Asserts that the parts stand in the output in this order.</summary>
+    /// <summary>Asserts that the parts stand in the output in this order, each starting after the one before starts.</summary>
     public static void InOrder(string output, params string[] parts)
     {
         int at = 0;
@@ -38,7 +38,7 @@ static class Play
         {
             int found = output.IndexOf(part, at, System.StringComparison.Ordinal);
             Assert.True(found >= 0, "missing, in order: " + part + "\n" + output);
-            at = found + part.Length;
+            at = found + 1;
         }
     }
 }

@@ -143,6 +143,7 @@ public class StageTests
     [InlineData("RealMiddleFish", 3, 11)]
     [InlineData("BigFish", 4, 13)]
     [InlineData("HugeFish", 7, 12)]
+    [InlineData("BackLittleFish", 0, 10)]
     public void TheChoiceComesAtTheStagesCountOfActions(string scene, int entrances, int actions)
     {
         string before = Play.Run(scene, "wait 1.5", Play.Clicks("EntranceMove", entrances, 3),
