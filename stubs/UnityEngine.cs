@@ -128,7 +128,7 @@ namespace UnityEngine
     {
         public static void Log(object message)
         {
-            Engine.Output.WriteLine(message);
+            Engine.output.WriteLine(message);
         }
     }
 
@@ -153,10 +153,9 @@ namespace UnityEngine
         internal static readonly List<GameObject> objects = new List<GameObject>();
         internal static readonly List<MonoBehaviour> behaviours = new List<MonoBehaviour>();
         internal static readonly List<Invocation> invokes = new List<Invocation>();
-        static readonly HashSet<MonoBehaviour> started = new HashSet<MonoBehaviour>();
-        static int frames;
+        static int started, frames;
         internal static string sceneToLoad;
-        public static TextWriter Output = Console.Out;
+        internal static TextWriter output = Console.Out;
         public static bool QuitCalled { get; internal set; }
 
         /// <summary>Drops every object, timer and frame count, as at the start of a run.</summary>
@@ -166,7 +165,7 @@ namespace UnityEngine
             frames = 0;
             Time.time = 0f;
             QuitCalled = false;
-            Output = output;
+            Engine.output = output;
         }
 
         /// <summary>
@@ -179,8 +178,8 @@ namespace UnityEngine
         {
             frames++;
             Time.time = frames * Time.deltaTime;
-            foreach (var behaviour in behaviours.ToList())
-                if (started.Add(behaviour)) Call(behaviour, "Start");
+            // Behaviours are kept in the order they were added, so the first ones not started are the new ones.
+            for (; started < behaviours.Count; started++) Call(behaviours[started], "Start");
             input?.Invoke();
             foreach (var behaviour in behaviours.ToList()) Call(behaviour, "Update");
             var due = invokes.Where(i => i.due <= Time.time).OrderBy(i => i.due).ToList();
@@ -196,7 +195,7 @@ namespace UnityEngine
             objects.Clear();
             behaviours.Clear();
             invokes.Clear();
-            started.Clear();
+            started = 0;
             sceneToLoad = null;
         }
 
