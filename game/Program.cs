@@ -44,7 +44,7 @@ public static class Program
     };
 
     static TextWriter output;
-    static string scene;
+    /// <summary>The loaded scene's object, named as the scene, that holds its classes.</summary>
     static GameObject stage;
 
     public static void Main(string[] args)
@@ -113,7 +113,6 @@ public static class Program
     /// </summary>
     static void Build(string name)
     {
-        scene = name;
         output.WriteLine("== scene " + name + " ==");
         Type[] classes = Scenes[name];
         List<FieldInfo> fields = classes
@@ -162,7 +161,7 @@ public static class Program
     /// <summary>Prints each panel shown (alpha above one half) with its text, and each sound playing.</summary>
     static void PrintScreen()
     {
-        output.WriteLine("[" + scene + "]");
+        output.WriteLine("[" + stage.name + "]");
         foreach (GameObject go in Engine.objects)
         {
             CanvasGroup group = go.GetComponent<CanvasGroup>();
