@@ -42,9 +42,9 @@ public class BackBigControler : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {   
-        // Starts by hiding the choice widgets and image; the entrance dialog and buttons appear
-        // only through EntranceMove clicks.
-        Invoke("Showchoosebutton",1);
+        // Opens the entrance dialog after one second; the action buttons appear only through
+        // EntranceMove clicks.
+        Invoke("entranceText",1);
     }
 
     // Update is called once per frame
@@ -242,6 +242,7 @@ public class BackBigControler : MonoBehaviour
     }
     public void Choosetext(){//点击选择要不要吃鱼后做的事情，和以下三个函数组成一套
         choosetext.SendMessage("Hide");
+        choosebutton.SendMessage("Hide");
         choose++;
         // The 0.95s delay lets the old line fade before its text is replaced.
         Invoke("whatchoose",0.95f);

@@ -30,9 +30,8 @@ public class BackLittle : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {   
-        // The short delay hides the choice widgets almost at once, because this stage has no intro
-        // to cover them.
-        Invoke("Showchoosebutton",0.15f);
+        // This stage has no intro, so the action buttons appear almost at once.
+        Invoke("buttonshow",0.15f);
     }
 
     // Update is called once per frame
@@ -181,6 +180,7 @@ public class BackLittle : MonoBehaviour
     }
     public void Choosetext(){//点击选择要不要吃鱼后做的事情
         choosetext.SendMessage("Hide");
+        choosebutton.SendMessage("Hide");
         choose++;
         Invoke("whatchoose",0.95f);
     }

@@ -37,7 +37,7 @@ public class BackMiddle : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {   
-        Invoke("Showchoosebutton",1);
+        Invoke("entranceText",1);
     }
 
     // Update is called once per frame
@@ -243,6 +243,7 @@ public class BackMiddle : MonoBehaviour
     }
     public void Choosetext(){//点击选择要不要吃鱼后做的事情
         choosetext.SendMessage("Hide");
+        choosebutton.SendMessage("Hide");
         choose++;
         Invoke("whatchoose",0.95f);
     }

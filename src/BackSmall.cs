@@ -55,9 +55,8 @@ public class BackSmall : MonoBehaviour
 
     void Start()
     {
-        // Start goes straight to the eat/spare buttons after one second; entranceText, which opens
-        // the narration and later calls buttonshow, is not scheduled here.
-        Invoke("Showchoosebutton", 1f);
+        // The narration opens after one second; its last step calls buttonshow.
+        Invoke("entranceText", 1f);
         //设置初始页面的文字和按钮隐藏
     }
 
@@ -372,6 +371,7 @@ public class BackSmall : MonoBehaviour
     public void Choosetext()//选择
     {
         choosetext.SendMessage("Hide");
+        choosebutton.SendMessage("Hide");
         choose++;
         Invoke("whatchoose",0.95f);
     }

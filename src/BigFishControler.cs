@@ -53,7 +53,7 @@ public class BigFishControler : MonoBehaviour
 
     void Start()
     {
-        // Unlike BackSmall, the scene opens with the narration, whose last step calls buttonshow.
+        // As in BackSmall, the scene opens with the narration, whose last step calls buttonshow.
         Invoke("entranceText",1f);
     }
 

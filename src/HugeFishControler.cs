@@ -426,8 +426,8 @@ public class HugeFishControler : MonoBehaviour
     {
         // These locals hide the eat and no fields, so the objects found by name are shown, not the
         // Inspector references.
-        GameObject eat = GameObject.Find("eat");
-        GameObject no = GameObject.Find("no");
+        GameObject eat = GameObject.Find("againeat");
+        GameObject no = GameObject.Find("againnot");
         eat.SendMessage("Show");
         no.SendMessage("Show");
     }

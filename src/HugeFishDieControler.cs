@@ -409,8 +409,8 @@ public class HugeFishDieControler : MonoBehaviour
     private void againchooseshow()
     {
         // The locals hide the fields; the objects are found by name and must be active.
-        GameObject eat = GameObject.Find("eat");
-        GameObject no = GameObject.Find("no");
+        GameObject eat = GameObject.Find("againeat");
+        GameObject no = GameObject.Find("againnot");
         eat.SendMessage("Show");
         no.SendMessage("Show");
     }

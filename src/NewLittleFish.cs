@@ -307,9 +307,8 @@ public class NewLittleFish : MonoBehaviour
     }
     public void Choosetext()
     {
-        // Unlike the middle-fish stage, choosebutton stays shown here until Showchoosebutton hides
-        // it.
         choosetext.SendMessage("Hide");
+        choosebutton.SendMessage("Hide");
         choose += 1;
         Invoke("whatchoose", 0.95f);
     }

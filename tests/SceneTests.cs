@@ -63,39 +63,37 @@ public class SceneTests
     }
 
     [Fact]
-    public void BackLittleFishOffersTheChoiceAtOnceAndSparingLeavesForMiddleFish()
+    public void BackLittleFishOpensOnItsActionsAndSparingLeavesForMiddleFish()
     {
-        string output = Play.Run("BackLittleFish", "wait 0.5", "click noeat", "wait 1", "wait 1", "wait 1");
-        Play.InOrder(output, "[BackLittleFish]\n  eat\n  no\n[", "  noeatfish\n", "  pink\n", "== scene MiddleFish ==");
+        string output = Play.Run("BackLittleFish", "wait 0.5", "click test", Play.Action("Feed"),
+            Play.Clicks("Choosetext", 3), "click noeat", "wait 1", "wait 1", "wait 1");
+        Play.InOrder(output, "[BackLittleFish]\n  foodbutton\n  glassbutton\n  cleanbutton\n  talkbutton\n[",
+            "  feed\n", "  feedtext\n", "  choosebutton\n", "  choosetext: 现在是需要做抉择的时候了。",
+            "  choosetext: 你想要把鱼悠悠汤了吃吗？", "  eat\n  no\n", "  noeatfish\n", "  pink\n", "== scene MiddleFish ==");
     }
 
     [Theory]
-    [InlineData("BackSmallFish", "RealMiddleFish")]
-    [InlineData("BackMiddleFish", "BigFish")]
-    public void RevisitsOfferTheChoiceAfterASecondAndSparingLeavesForTheNextStage(string scene, string next)
+    [InlineData("BackSmallFish", 3, "  entrancetext: 你想要做什么？", "RealMiddleFish")]
+    [InlineData("BackMiddleFish", 3, "  entrancetext: 接下来该做什么呢？", "BigFish")]
+    public void RevisitsOpenOnTheirIntroAndSparingLeavesForTheNextStage(string scene, int entrances, string last, string next)
     {
-        string output = Play.Run(scene, "wait 0.9", "wait 0.4", "click noeat", "wait 1", "wait 1", "wait 1");
-        Play.InOrder(output, "[" + scene + "]\n[", "  eat\n  no\n", "  noeatfish\n", "  black\n", "== scene " + next + " ==");
+        string output = Play.Run(scene, "wait 1.5", Play.Clicks("EntranceMove", entrances, 3), "click test",
+            Play.Action("Feed"), Play.Clicks("Choosetext", 3), "click noeat", "wait 1", "wait 1", "wait 1");
+        Play.InOrder(output, "[" + scene + "]\n  entrancebutton\n  image\n  entrancetext\n[", last,
+            "  foodbutton\n", "  feed\n", "  choosebutton\n", "  eat\n  no\n", "  noeatfish\n", "  black\n",
+            "== scene " + next + " ==");
     }
 
     [Fact]
-    public void BackBigFishAsksAgainBeforeSparingLeavesForHugeFish()
+    public void BackBigFishOpensOnItsIntroAndAsksAgainBeforeSparingLeavesForHugeFish()
     {
-        string output = Play.Run("BackBigFish", "wait 1.3", "click chooseagain", "wait 2", "wait 2.3",
+        string output = Play.Run("BackBigFish", "wait 1.5", Play.Clicks("EntranceMove", 4, 3), "click test",
+            Play.Action("Feed"), Play.Clicks("Choosetext", 4), "click chooseagain", "wait 2", "wait 2.3",
             "click noeat", "wait 1", "wait 1", "wait 1");
-        Play.InOrder(output, "  eat\n  no\n", "  againtext\n", "  againeat\n  againnot\n", "  noeatfish\n",
-            "  black\n", "== scene HugeFish ==");
-    }
-
-    [Theory]
-    [InlineData("BackLittleFish", "EatLittleFish")]
-    [InlineData("BackSmallFish", "EatSmallFish 1")]
-    [InlineData("BackMiddleFish", "EatMiddleFish")]
-    [InlineData("BackBigFish", "EatBigFish")]
-    public void EatingOnARevisitLeavesForTheMeal(string scene, string meal)
-    {
-        string output = Play.Run(scene, "wait 1.3", "click eatfish", "wait 1", "wait 1");
-        Play.InOrder(output, "  eat\n  no\n", "  black\n", "== scene " + meal + " ==");
+        Play.InOrder(output, "[BackBigFish]\n  entrancebutton\n  image\n  entrancetext\n[",
+            "  entrancetext: 你有什么想做的事情么？", "  foodbutton\n", "  feed\n", "  choosebutton\n",
+            "  choosetext: 要不要吃了它呢？", "  eat\n  no\n", "  againtext\n", "  againeat\n  againnot\n",
+            "  noeatfish\n", "  black\n", "== scene HugeFish ==");
     }
 
     [Fact]

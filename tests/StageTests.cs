@@ -128,6 +128,15 @@ public class StageTests
             "  gameovertext: 死在了满地玻璃渣之中", "  gameovertext: 你也不要太悲伤了。", "== scene EnddingStart ==");
     }
 
+    [Theory]
+    [InlineData("HugeFish")]
+    [InlineData("HugeFishdie")]
+    public void RefusingTheHugeFishOnceShowsTheSecondPairOfButtons(string scene)
+    {
+        string output = Play.Run(scene, "click chooseagain", "wait 2", "wait 2.3");
+        Assert.EndsWith("  againeat\n  againnot\n", output);
+    }
+
     [Fact]
     public void LittleFishShowsTheCaveFirstAndLeavesForFeedLittleFish()
     {
@@ -160,6 +169,10 @@ public class StageTests
     [InlineData("NewLittleFish", 2, 3, "EatSmallFish 1")]
     [InlineData("RealMiddleFish", 3, 3, "EatMiddleFish")]
     [InlineData("BigFish", 4, 4, "EatBigFish")]
+    [InlineData("BackLittleFish", 0, 3, "EatLittleFish")]
+    [InlineData("BackSmallFish", 3, 3, "EatSmallFish 1")]
+    [InlineData("BackMiddleFish", 3, 3, "EatMiddleFish")]
+    [InlineData("BackBigFish", 4, 4, "EatBigFish")]
     public void EatingTheFishLeavesForItsMeal(string scene, int entrances, int prompts, string meal)
     {
         string output = Play.Run(scene, "wait 1.5", Play.Clicks("EntranceMove", entrances, 3), "click test",
