@@ -295,16 +295,16 @@ public class BackBigControler : MonoBehaviour
         againtext.SendMessage("Hide");
     }
     private void againchooseshow(){
-        GameObject eat=GameObject.Find("againeat");
-        GameObject not=GameObject.Find("againnot");
-        eat.SendMessage("Show");
-        not.SendMessage("Show");
+        GameObject againeat=GameObject.Find("againeat");
+        GameObject againnot=GameObject.Find("againnot");
+        againeat.SendMessage("Show");
+        againnot.SendMessage("Show");
     }
     public void noeat(){
-        GameObject eat=GameObject.Find("againeat");
-        GameObject not=GameObject.Find("againnot");
-        eat.SendMessage("Hide");
-        not.SendMessage("Hide");
+        GameObject againeat=GameObject.Find("againeat");
+        GameObject againnot=GameObject.Find("againnot");
+        againeat.SendMessage("Hide");
+        againnot.SendMessage("Hide");
         image.SendMessage("Show");
         noeatfish.SendMessage("Show");
         // The mask shows at 1.5s and the scene loads at 2.5s, so the load happens behind the

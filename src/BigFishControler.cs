@@ -374,20 +374,20 @@ public class BigFishControler : MonoBehaviour
     {
         // Found by name when called, so these objects must be findable at that moment or Find
         // returns null.
-        GameObject a = GameObject.Find("againeat");
-        GameObject b=GameObject.Find("againnot");
-        a.SendMessage("Show");
-        b.SendMessage("Show");
+        GameObject againeat = GameObject.Find("againeat");
+        GameObject againnot = GameObject.Find("againnot");
+        againeat.SendMessage("Show");
+        againnot.SendMessage("Show");
     }
 
     public void noeat()//直接显示文本，不在让你选
     {
         // noeat expects the second pair of buttons; it does not hide eat and no, which chooseagain
         // has already hidden.
-        GameObject a = GameObject.Find("againeat");
-        GameObject b = GameObject.Find("againnot");
-        a.SendMessage("Hide");
-        b.SendMessage("Hide");
+        GameObject againeat = GameObject.Find("againeat");
+        GameObject againnot = GameObject.Find("againnot");
+        againeat.SendMessage("Hide");
+        againnot.SendMessage("Hide");
 
         image.SendMessage("Show");
         noeatfish.SendMessage("Show");

@@ -424,20 +424,19 @@ public class HugeFishControler : MonoBehaviour
     }
     private void againchooseshow()
     {
-        // These locals hide the eat and no fields, so the objects found by name are shown, not the
-        // Inspector references.
-        GameObject eat = GameObject.Find("againeat");
-        GameObject no = GameObject.Find("againnot");
-        eat.SendMessage("Show");
-        no.SendMessage("Show");
+        // The second pair of buttons is found by name, not set in the Inspector like eat and no.
+        GameObject againeat = GameObject.Find("againeat");
+        GameObject againnot = GameObject.Find("againnot");
+        againeat.SendMessage("Show");
+        againnot.SendMessage("Show");
     }
     public void noeat()
     {
         // The second pair is named "againeat" and "againnot", not the first pair.
-        GameObject eat = GameObject.Find("againeat");
-        GameObject no = GameObject.Find("againnot");
-        eat.SendMessage("Hide");
-        no.SendMessage("Hide");
+        GameObject againeat = GameObject.Find("againeat");
+        GameObject againnot = GameObject.Find("againnot");
+        againeat.SendMessage("Hide");
+        againnot.SendMessage("Hide");
         image.SendMessage("Show");
         noeatfish.SendMessage("Show");
         Invoke("minddlefish", 1.5f);

@@ -408,19 +408,19 @@ public class HugeFishDieControler : MonoBehaviour
     }
     private void againchooseshow()
     {
-        // The locals hide the fields; the objects are found by name and must be active.
-        GameObject eat = GameObject.Find("againeat");
-        GameObject no = GameObject.Find("againnot");
-        eat.SendMessage("Show");
-        no.SendMessage("Show");
+        // The second pair of buttons is found by name and must be active.
+        GameObject againeat = GameObject.Find("againeat");
+        GameObject againnot = GameObject.Find("againnot");
+        againeat.SendMessage("Show");
+        againnot.SendMessage("Show");
     }
     public void noeat()
     {
         // This is the second pair of buttons, named "againeat" and "againnot".
-        GameObject eat = GameObject.Find("againeat");
-        GameObject no = GameObject.Find("againnot");
-        eat.SendMessage("Hide");
-        no.SendMessage("Hide");
+        GameObject againeat = GameObject.Find("againeat");
+        GameObject againnot = GameObject.Find("againnot");
+        againeat.SendMessage("Hide");
+        againnot.SendMessage("Hide");
         image.SendMessage("Show");
         noeatfish.SendMessage("Show");
         Invoke("minddlefish", 1.5f);
